@@ -162,7 +162,7 @@ namespace MinoTia.EIS.Proxy {
             try { 
                 return _instance.Channel.AddTraitToLinkAlgorithm(linkTrait); }
             catch (System.Exception e) {
-                if ((CheckThrownException(e) == false)) { 
+                if ((CheckThrownException(e) == false) || ((e is System.ServiceModel.EndpointNotFoundException) == false)) { 
                     throw; 
                 }
                 InitProxyInstance();
@@ -486,7 +486,7 @@ namespace MinoTia.EIS.Proxy {
             try { 
                 return _instance.Channel.CreateEntity(entity); }
             catch (System.Exception e) {
-                if ((CheckThrownException(e) == false)) { 
+                if ((CheckThrownException(e) == false) || ((e is System.ServiceModel.EndpointNotFoundException) == false)) { 
                     throw; 
                 }
                 InitProxyInstance();
@@ -534,7 +534,7 @@ namespace MinoTia.EIS.Proxy {
                 _instance.Channel.MergeEntities(domainIdentifier, entityTypeIdentifier, targetEntityIdentifier, deprecatedEntityIdentifier, InactivateRequest);
             }
             catch (System.Exception e) {
-                if ((CheckThrownException(e) == false)) { 
+                if ((CheckThrownException(e) == false) || ((e is System.ServiceModel.EndpointNotFoundException) == false)) { 
                     throw; 
                 }
                 InitProxyInstance();
@@ -765,7 +765,7 @@ namespace MinoTia.EIS.Proxy {
             try { 
                 return _instance.Channel.ImportPhysicians(file, domain, importOption, priority); }
             catch (System.Exception e) {
-                if ((CheckThrownException(e) == false)) { 
+                if ((CheckThrownException(e) == false) || ((e is System.ServiceModel.EndpointNotFoundException) == false)) { 
                     throw; 
                 }
                 InitProxyInstance();

@@ -58,4 +58,29 @@ namespace MinoTia.EIS.Proxy.Tests {
             Service.Dispose();
         }
     }
+    
+    // Added to a proxy's endpoint, it throws a TimeoutException for each reply the service sends, as if the reply were lost.
+    public class LostReply : System.ServiceModel.Description.IEndpointBehavior, System.ServiceModel.Dispatcher.IClientMessageInspector {
+        
+        public void ApplyClientBehavior(System.ServiceModel.Description.ServiceEndpoint endpoint, System.ServiceModel.Dispatcher.ClientRuntime clientRuntime) {
+            clientRuntime.MessageInspectors.Add(this);
+        }
+        
+        public void AfterReceiveReply(ref System.ServiceModel.Channels.Message reply, object correlationState) {
+            throw new System.TimeoutException("The reply was lost");
+        }
+        
+        public object BeforeSendRequest(ref System.ServiceModel.Channels.Message request, System.ServiceModel.IClientChannel channel) {
+            return null;
+        }
+        
+        public void AddBindingParameters(System.ServiceModel.Description.ServiceEndpoint endpoint, System.ServiceModel.Channels.BindingParameterCollection bindingParameters) {
+        }
+        
+        public void ApplyDispatchBehavior(System.ServiceModel.Description.ServiceEndpoint endpoint, System.ServiceModel.Dispatcher.EndpointDispatcher endpointDispatcher) {
+        }
+        
+        public void Validate(System.ServiceModel.Description.ServiceEndpoint endpoint) {
+        }
+    }
 }

@@ -30,6 +30,15 @@ namespace MinoTia.EIS.Proxy.Tests {
         }
         
         [Xunit.Fact]
+        public void CreateWhoseReplyIsLostIsNotSentAgain() {
+            using (EntityManagementProxy entities = new EntityManagementProxy(Binding, Address("Entity"))) {
+                entities.Endpoint.Behaviors.Add(new LostReply());
+                Xunit.Assert.Throws<System.TimeoutException>(() => CreatePhysician(entities, "D1", "", "Doe", null));
+            }
+            Xunit.Assert.Single(_query.ListEntitiesByEntityTypeAndDomain("D1", "Physician", null, null));
+        }
+        
+        [Xunit.Fact]
         public void EntityOfATypeItsDomainDoesNotHoldIsRefused() {
             using (ServiceMetadataManagementClient metadata = new ServiceMetadataManagementClient(Binding, Address("Metadata"))) {
                 metadata.RemoveEntityTypeFromDomain("Physician", "D1");

@@ -33,6 +33,16 @@ namespace MinoTia.EIS.Proxy.Tests {
         }
         
         [Xunit.Fact]
+        public void AddWhoseReplyIsLostIsNotSentAgain() {
+            _client.InsertFunction("Exact");
+            using (LinkAlgorithmManagementClient client = new LinkAlgorithmManagementClient(Binding, Address("LinkAlgorithm"))) {
+                client.Endpoint.Behaviors.Add(new LostReply());
+                Xunit.Assert.Throws<System.TimeoutException>(() => client.AddTraitToLinkAlgorithm(new LinkTrait { TraitIdentifier = "Name", FunctionName = "Exact" }));
+            }
+            Xunit.Assert.Single(_client.GetAllLinkTraits());
+        }
+        
+        [Xunit.Fact]
         public void EntitiesWithEqualLinkTraitValuesConflictUntilLinked() {
             using (EntityManagementProxy entities = new EntityManagementProxy(Binding, Address("Entity"))) {
                 CreatePhysician(entities, "D1", "a", "Doe", "L1");
