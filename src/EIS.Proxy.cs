@@ -108,6 +108,7 @@ namespace MinoTia.EIS.Proxy {
             }
             catch 
             { 
+                Abort();
             }
         }
         
@@ -416,6 +417,7 @@ namespace MinoTia.EIS.Proxy {
             }
             catch 
             { 
+                Abort();
             }
         }
         
@@ -711,6 +713,7 @@ namespace MinoTia.EIS.Proxy {
             }
             catch 
             { 
+                Abort();
             }
         }
         
@@ -877,6 +880,7 @@ namespace MinoTia.EIS.Proxy {
             }
             catch 
             { 
+                Abort();
             }
         }
         

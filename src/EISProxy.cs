@@ -107,6 +107,7 @@ namespace MinoTia.EIS.Proxy {
                 }
             }
             catch  {
+                this.Abort();
             }
         }
         
@@ -388,6 +389,7 @@ namespace MinoTia.EIS.Proxy {
                 }
             }
             catch  {
+                this.Abort();
             }
         }
         
